@@ -24,7 +24,7 @@ public class Wars_TechTree : Wars_SceneElements {
 	void Update () {
 		// Drag only while the tree is open, the left button is held and the pointer has moved
 		// since the position stored in lastPos[0]. The page field picks which nation panel moves.
-		if (mainPanel.activeSelf && (bool)Input.GetMouseButton(0) && lastPos[0] != Input.mousePosition) {				//ถ้า object 'mainPanel' แสดงตัว และ มีการกดหม้สัลย์ซ้าย ด้วย และ มีการกระดกเม้าส์
+		if (mainPanel.activeSelf && Input.GetMouseButton(0) && lastPos[0] != Input.mousePosition) {				//ถ้า object 'mainPanel' แสดงตัว และ มีการกดหม้สัลย์ซ้าย ด้วย และ มีการกระดกเม้าส์
 			Transform panel = null;                             //สร้างตัวแปร Transform 'panel'
 			
 			if (page == 0) {                                    //ถ้ามี int 'page' = 0
@@ -66,10 +66,10 @@ public class Wars_TechTree : Wars_SceneElements {
 		MousePositionCheck (0, Input.mousePosition);				//เรียก function 'MousePositionCheck()' เพื่อตรวจสอบดูว่าเม้าส์เข้ามาอยู่ใน GUI
 
 		// A press and a release in the same frame only run the press check, because of the else.
-		if ((bool)Input.GetMouseButtonDown(0)) {					//ถ้าเม้าส์อยู่ใน GUI แล้ว มีการกดคลิ๊ก ให้
+		if (Input.GetMouseButtonDown(0)) {					//ถ้าเม้าส์อยู่ใน GUI แล้ว มีการกดคลิ๊ก ให้
 			MouseDownCheck (0);										//เรียก function 'MouseDownCheck()'
 		}
-		else if ((bool)Input.GetMouseButtonUp(0)) {					//แต่ ถ้า มีการปล่อยหม้สัลย์ซ้าย
+		else if (Input.GetMouseButtonUp(0)) {					//แต่ ถ้า มีการปล่อยหม้สัลย์ซ้าย
 			MouseUpAsButtonCheck(0);								//เรียก function 'MouseUpAsButtonCheck()' เพื่อตรวจสอบว่าเม้าส์กดปุ่มอยู่ใน position(x, y) ไหน เพื่อดำเนินการ
 		}
 	}
