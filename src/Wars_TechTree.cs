@@ -53,10 +53,10 @@ public class Wars_TechTree : Wars_SceneElements {
 
 			// The panel's x is kept between rightMax[page] and 0. So each rightMax entry is
 			// expected to be zero or negative, with one entry for each of the six pages.
-			if ((panel.localPosition).x > 0) {                  //ถ้า tuple 'localPosition' ของ Transform 'panel' ใน ค่าตำเหน่ง x ให้เกิน 0
+			if (panel.localPosition.x > 0) {                  //ถ้า tuple 'localPosition' ของ Transform 'panel' ใน ค่าตำเหน่ง x ให้เกิน 0
 				panel.localPosition = new Vector3(0, panel.localPosition.y, panel.localPosition.z);                //ให้ tuple 'localPosition' ของ Transform 'panel' ใน ค่าตำเหน่ง x = 0 และ ค่าตำเหน่ง y, z ๆ ยังเดิม
 			}
-			else if ((panel.localPosition).x < rightMax[page]) {                 //แต่ ถ้า tuple 'localPosition' ของ Transform 'panel' ใน ค่าตำเหน่ง x น้อยกว่า rightMax[page]
+			else if (panel.localPosition.x < rightMax[page]) {                 //แต่ ถ้า tuple 'localPosition' ของ Transform 'panel' ใน ค่าตำเหน่ง x น้อยกว่า rightMax[page]
 				panel.localPosition = new Vector3(rightMax[page], panel.localPosition.y, panel.localPosition.z);               //ให้ tuple 'localPosition' ของ Transform 'panel' ใน ค่าตำเหน่ง x = rightMax[page] และ ค่าตำเหน่ง y, z ๆ ยังเดิม
 			}
 		}
@@ -82,11 +82,10 @@ public class Wars_TechTree : Wars_SceneElements {
 		if (mouseID == 0) {													//ถ้ามีปุ่มเม้าส์คลิ๊ก GUI โดย UI ID ตรงกันนี้
 			if (type == 3) {												//ถ้าเป็นการคลิ๊ก Select Button
 				if (0 <= button && button <= 9) {							//และ ถ้าเป็น Select Button ของ Tech ถูก เม้าส์ถูก
-					int t = button;											//ให้ int 't' = int 'button'
 					// Clicking the nation already shown does nothing, so its icons are not
 					// reloaded and its scroll position is kept.
-					if (page != t) {										//ถ้า 't' ไม่ตรงกับ int 'page'
-						LoadTechTree(t);									//เรียก function 'LoadTechTree()'	โดยใส่ค่าใน int 't' เพื่อเปลี่ยน panel
+					if (page != button) {								//ถ้า 'button' ไม่ตรงกับ int 'page'
+						LoadTechTree(button);								//เรียก function 'LoadTechTree()'	โดยใส่ค่าใน int 'button' เพื่อเปลี่ยน panel
 					}
 				}
 				else if (button == 10 && mainPanel.activeSelf) {			//ถ้าเป็น Close Tech Scene Button และ object 'mainPanel' แสดงตัว
